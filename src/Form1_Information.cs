@@ -9,16 +9,16 @@ namespace VSTO_WD_Remote
     {
         public AsyncAwaitServer aas = null;
         /// <summary>
-        /// The date part is taken when the class is first used, so the shown version changes with
-        /// the day the add-in runs.
+        /// The release's date and version, shown in the dialog and sent to clients.
         /// </summary>
-        public static string PPT_TCP_Remote_Version = DateTime.Now.ToString("yyyy-MM-dd") + " - V1.1.0";
+        public static string PPT_TCP_Remote_Version = "2020-06-12 - V1.1.0";
         public bool PPT_Thumbnail_Current;
         public bool PPT_Thumbnail_Next;
         /// <summary>
-        /// 1 = small, 2 = medium, 3 = large, set by the radio button handlers.
+        /// 1 = small, 2 = medium, 3 = large, set by the radio button handlers; starts at small, the
+        /// button the designer checks.
         /// </summary>
-        public int thumbSize = 2;
+        public int thumbSize = 1;
 
 
         public Form1_Information()
@@ -84,8 +84,6 @@ namespace VSTO_WD_Remote
         {
             try
             {
-                // A non-numeric or out-of-range port throws here and is only written to the
-                // console; the UI still shows the server as running.
                 int port = Convert.ToInt32(txtbox_Port.Text);
                 int workerCount = 20;                
                 // These controls are read from the network thread, not the UI thread.
@@ -103,6 +101,8 @@ namespace VSTO_WD_Remote
             catch (Exception er)
             {
                 Console.WriteLine(er.ToString());
+                // The server could not start: the dialog goes back to not running, on the UI thread.
+                this.BeginInvoke((Action)(() => { if (btn_run.Text == "Stop Server") btn_run_Click(this, EventArgs.Empty); }));
             }
         }
 

@@ -16,7 +16,7 @@ namespace VSTO_WD_Remote
 
         public void Stop()
         {
-
+            Dispose();
         }
 
         protected override void Consume()

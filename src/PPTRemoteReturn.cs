@@ -1,4 +1,5 @@
 using System;
+using System.Text;
 using System.Windows.Forms;
 
 namespace VSTO_WD_Remote
@@ -32,24 +33,23 @@ namespace VSTO_WD_Remote
 
 
         /// <summary>
-        /// Builds the JSON by string concatenation; string values are not escaped, so a quote,
-        /// backslash or line break in a name or note yields invalid JSON.
+        /// Builds the JSON by string concatenation; string values that may hold any text are escaped.
         /// </summary>
         public string ReturnJSON()
         {
             OperatingSystem osInfo = Environment.OSVersion;
 
             string retStr = "";
-            retStr = "{\"PPTName\":\"" + this.Name + "\",";
+            retStr = "{\"PPTName\":\"" + Escape(this.Name) + "\",";
             retStr = retStr + "\"Mode\": \"" + this.Mode + "\",";
             retStr = retStr + "\"TotalSlides\":" + this.TotalSlides + ",";
             retStr = retStr + "\"CurrentSlide\":" + this.CurrentSlide + ",";
             retStr = retStr + "\"ClickCount\":" + this.ClickCount + ",";
             retStr = retStr + "\"ClickIndex\":" + this.ClickIndex + ",";
-            retStr = retStr + "\"SpeakerNotes\":\"" + this.SpeakerNote + "\",";
+            retStr = retStr + "\"SpeakerNotes\":\"" + Escape(this.SpeakerNote) + "\",";
             retStr = retStr + "\"LastCommand\":{";
-            retStr = retStr + "\"Command\":\"" + this.Command + "\",";
-            retStr = retStr + "\"IP\":\"" + this.Sender + "\",";
+            retStr = retStr + "\"Command\":\"" + Escape(this.Command) + "\",";
+            retStr = retStr + "\"IP\":\"" + Escape(this.Sender) + "\",";
             // The key contains a space, so clients must read it by its quoted name.
             retStr = retStr + "\"Connected Clients\":" + this.ConnectedClients + ",";
             // Local time, with no time zone in the value.
@@ -68,6 +68,22 @@ namespace VSTO_WD_Remote
             // gives no message boundaries.
             retStr = retStr + "}}\x03"; //\x03 is the stop character to help the client to decode the JSON object;
             return retStr;
+        }
+
+        /// <summary>
+        /// Escapes a string value for JSON: quote, backslash and control characters such as the CR
+        /// between note paragraphs.
+        /// </summary>
+        private static string Escape(string value)
+        {
+            StringBuilder escaped = new StringBuilder();
+            foreach (char c in value ?? "")
+            {
+                if (c == '"' || c == '\\') escaped.Append('\\').Append(c);
+                else if (c < ' ') escaped.Append("\\u").Append(((int)c).ToString("x4"));
+                else escaped.Append(c);
+            }
+            return escaped.ToString();
         }
     }
 }

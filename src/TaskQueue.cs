@@ -45,9 +45,9 @@ namespace VSTO_WD_Remote
         {
             lock (locker)
             {
-                // When the queue holds 100 items the task is dropped without notice, including the
-                // null exit signal, so Dispose can hang on a full queue.
-                if (this.taskQ.Count < 100) // limit number of object in the queue 
+                // When the queue holds 100 items a task is dropped without notice; the null exit
+                // signal is always queued, so Dispose can't hang on a full queue.
+                if (task == null || this.taskQ.Count < 100) // limit number of object in the queue 
                     this.taskQ.Enqueue(task);
                 // PulseAll rather than Pulse, since all workers wait on the same lock.
                 Monitor.PulseAll(locker);
