@@ -24,24 +24,31 @@ namespace Microsoft.Office.Interop.PowerPoint
         }
     }
 
-    public class Presentations
+    /// <summary>
+    /// A collection counted from 1, as PowerPoint's are; an index it doesn't have throws.
+    /// </summary>
+    public class OneBasedCollection<T>
+    {
+        internal readonly List<T> list = new List<T>();
+
+        public int Count
+        {
+            get { return list.Count; }
+        }
+
+        public T this[int index]
+        {
+            get { return list[index - 1]; }
+        }
+    }
+
+    public class Presentations : OneBasedCollection<Presentation>
     {
         private readonly Application application;
-        private readonly List<Presentation> opened = new List<Presentation>();
 
         internal Presentations(Application application)
         {
             this.application = application;
-        }
-
-        public int Count
-        {
-            get { return opened.Count; }
-        }
-
-        public Presentation this[int index]
-        {
-            get { return opened[index - 1]; }
         }
 
         /// <summary>
@@ -56,7 +63,7 @@ namespace Microsoft.Office.Interop.PowerPoint
                 string[] fields = line.Split(new[] { '\t' }, 2);
                 presentation.Slides.list.Add(new Slide(presentation.Slides.Count + 1, int.Parse(fields[0]), fields.Length > 1 ? fields[1] : ""));
             }
-            opened.Add(presentation);
+            list.Add(presentation);
             return presentation;
         }
     }
@@ -76,21 +83,7 @@ namespace Microsoft.Office.Interop.PowerPoint
         }
     }
 
-    public class Slides
+    public class Slides : OneBasedCollection<Slide>
     {
-        internal readonly List<Slide> list = new List<Slide>();
-
-        public int Count
-        {
-            get { return list.Count; }
-        }
-
-        /// <summary>
-        /// Slides are counted from 1, as in PowerPoint.
-        /// </summary>
-        public Slide this[int index]
-        {
-            get { return list[index - 1]; }
-        }
     }
 }

@@ -1,6 +1,5 @@
 // Stand-in for PowerPoint: the slide show. A show starts at slide 1, click 0, and moves one click at
 // a time through each slide's animation clicks.
-using System.Collections.Generic;
 
 namespace Microsoft.Office.Interop.PowerPoint
 {
@@ -21,22 +20,8 @@ namespace Microsoft.Office.Interop.PowerPoint
         }
     }
 
-    public class SlideShowWindows
+    public class SlideShowWindows : OneBasedCollection<SlideShowWindow>
     {
-        internal readonly List<SlideShowWindow> list = new List<SlideShowWindow>();
-
-        public int Count
-        {
-            get { return list.Count; }
-        }
-
-        /// <summary>
-        /// Windows are counted from 1, as in PowerPoint; throws where there is no such window.
-        /// </summary>
-        public SlideShowWindow this[int index]
-        {
-            get { return list[index - 1]; }
-        }
     }
 
     public class SlideShowWindow
