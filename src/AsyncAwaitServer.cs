@@ -25,6 +25,7 @@ namespace VSTO_WD_Remote
         private bool pptPrev;
         private int thumbWidth;
         private int thumbHeight;
+        private bool stopped;
 
         /// <summary>
         /// thumbSize 1, 2, 3 (small, medium, large) gives thumbnails of 160x90, 320x180, 640x360.
@@ -41,11 +42,15 @@ namespace VSTO_WD_Remote
         }
 
         /// <summary>
-        /// Listens on all interfaces and blocks until Stop.
+        /// Listens on all interfaces and blocks until Stop; after a Stop it returns at once.
         /// </summary>
         public void Run()
         {
-            listener.Start();
+            lock (listener)
+            {
+                if (stopped) return;
+                listener.Start();
+            }
             AcceptClientsAsync().Wait();
         }
 
@@ -54,7 +59,11 @@ namespace VSTO_WD_Remote
         /// </summary>
         public void Stop()
         {
-            listener.Stop();
+            lock (listener)
+            {
+                stopped = true;
+                listener.Stop();
+            }
             TcpClient[] open;
             lock (clients) open = clients.ToArray();
             foreach (TcpClient client in open) client.Close();

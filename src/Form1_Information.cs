@@ -63,8 +63,8 @@ namespace VSTO_WD_Remote
             }
             else
             {
-                // aas is null until the network thread has built the server, so a quick Stop may
-                // find nothing to stop.
+                // aas is null until the network thread has built the server; that thread then
+                // stops the server itself when it finds the button already back at "Start Server".
                 if(aas != null)
                 {
                     aas.Stop();
@@ -84,15 +84,17 @@ namespace VSTO_WD_Remote
         {
             try
             {
-                int port = Convert.ToInt32(txtbox_Port.Text);
+                // The controls are read on the UI thread that owns them.
+                int port = (int)this.Invoke((Func<int>)(() => Convert.ToInt32(txtbox_Port.Text)));
                 int workerCount = 20;                
-                // These controls are read from the network thread, not the UI thread.
-                bool pptCurrent = CBox_Thumbnail_CurrentSlide.Checked;
-                bool pptNext = CBox_Thumbnail_NextSlide.Checked;
-                bool pptPrev = CBox_Thumbnail_PreviousSlide.Checked;
+                bool pptCurrent = (bool)this.Invoke((Func<bool>)(() => CBox_Thumbnail_CurrentSlide.Checked));
+                bool pptNext = (bool)this.Invoke((Func<bool>)(() => CBox_Thumbnail_NextSlide.Checked));
+                bool pptPrev = (bool)this.Invoke((Func<bool>)(() => CBox_Thumbnail_PreviousSlide.Checked));
                 
 
                 aas = new AsyncAwaitServer(port, workerCount, pptCurrent, pptNext, pptPrev, thumbSize);
+                // A Stop pressed while aas was still null found nothing to stop.
+                this.Invoke((Action)(() => { if (btn_run.Text == "Start Server") aas.Stop(); }));
 
                 string msg = "Server listening on port " + port + "...\n";
                 Console.WriteLine(msg);
