@@ -14,7 +14,7 @@ namespace VSTO_WD_Remote
         public int ClickCount { get; set; }
         public int ClickIndex { get; set; }
         public string SpeakerNote { get; set; }
-        public string NextSpreakerNote { get; set; }
+        public string NextSpeakerNote { get; set; }
 
         // Command
         public string Command { get; set; }
