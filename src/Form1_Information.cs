@@ -96,8 +96,7 @@ namespace VSTO_WD_Remote
                 // A Stop pressed while aas was still null found nothing to stop.
                 this.Invoke((Action)(() => { if (btn_run.Text == "Start Server") aas.Stop(); }));
 
-                string msg = "Server listening on port " + port + "...\n";
-                Console.WriteLine(msg);
+                Console.WriteLine("Server listening on port " + port + "...\n");
                 aas.Run();
             }
             catch (Exception er)

@@ -37,10 +37,7 @@ namespace VSTO_WD_Remote
         /// </summary>
         public string ReturnJSON()
         {
-            OperatingSystem osInfo = Environment.OSVersion;
-
-            string retStr = "";
-            retStr = "{\"PPTName\":\"" + Escape(this.Name) + "\",";
+            string retStr = "{\"PPTName\":\"" + Escape(this.Name) + "\",";
             retStr = retStr + "\"Mode\": \"" + this.Mode + "\",";
             retStr = retStr + "\"TotalSlides\":" + this.TotalSlides + ",";
             retStr = retStr + "\"CurrentSlide\":" + this.CurrentSlide + ",";
@@ -62,7 +59,7 @@ namespace VSTO_WD_Remote
             retStr = retStr + "\"VersionInfo\":{";
             // Application.ProductVersion is the version of the hosting application's assembly as
             // Windows Forms reports it.
-            retStr = retStr + "\"PPTVersion\":\"" + Application.ProductVersion + " on " + osInfo.VersionString + "\",";
+            retStr = retStr + "\"PPTVersion\":\"" + Application.ProductVersion + " on " + Environment.OSVersion.VersionString + "\",";
             retStr = retStr + "\"WD_RemoteVersion\":\"" + Form1_Information.PPT_TCP_Remote_Version + "\"";
             // Clients read until the 0x03 byte to know the JSON object is complete, since TCP
             // gives no message boundaries.
