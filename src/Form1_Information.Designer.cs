@@ -138,7 +138,7 @@ namespace VSTO_WD_Remote
             this.CBox_Thumbnail_NextSlide.Size = new System.Drawing.Size(15, 14);
             this.CBox_Thumbnail_NextSlide.TabIndex = 12;
             this.CBox_Thumbnail_NextSlide.UseVisualStyleBackColor = true;
-            this.CBox_Thumbnail_NextSlide.CheckedChanged += new System.EventHandler(this.checkBox2_CheckedChanged);
+            this.CBox_Thumbnail_NextSlide.CheckedChanged += new System.EventHandler(this.CBox_Thumbnail_NextSlide_CheckedChanged);
             // 
             // CBox_Thumbnail_PreviousSlide
             // 

@@ -137,7 +137,7 @@ namespace VSTO_WD_Remote
 
         }
 
-        private void checkBox2_CheckedChanged(object sender, EventArgs e)
+        private void CBox_Thumbnail_NextSlide_CheckedChanged(object sender, EventArgs e)
         {
 
         }
