@@ -14,14 +14,14 @@ namespace VSTO_WD_Remote
         /// <summary>
         /// When we form a message object, record the time  
         /// </summary>
-        public DateTime getDate { set; get; }
+        public DateTime date { set; get; }
 
         /// <summary>
         /// The timestamp is the time the object is built, not when the data arrived on the socket.
         /// </summary>
         public Message()
         {
-            getDate = DateTime.Now;
+            date = DateTime.Now;
         }
 
 
@@ -30,7 +30,7 @@ namespace VSTO_WD_Remote
         /// </summary>
         public override string ToString()
         {
-            return "ReceivedData:" + data + ";From:" + ip + ";Date:" + getDate.ToString();
+            return "ReceivedData:" + data + ";From:" + ip + ";Date:" + date.ToString();
         }
 
     }
